@@ -222,6 +222,16 @@ namespace eBookReader
 
 
 		/// <summary>
+		/// Fills the voice list and speaks with the voice chosen before, or the first one.
+		/// </summary>
+		private void InitVoice()
+		{
+			SpObjectToken token = SetVoiceClass(globalSysVar.readerVoiceClassStr);
+			if (token != null)
+				voice.Voice = token;
+		}
+
+		/// <summary>
 		/// Refills the combo and returns the matching token, or null if the list is empty or cannot
 		/// be read. Because the combo is sorted, items are looked up by name, not by index.
 		/// </summary>

@@ -321,7 +321,7 @@ namespace eBookReader
         }
 
 
-        private void button4_Click(object sender, EventArgs e)
+        internal void button4_Click(object sender, EventArgs e)
         {//设置字体
             //使用一个专门做字体的窗体来进行设置
             frmfont myfrmfont = new frmfont();
@@ -343,14 +343,14 @@ namespace eBookReader
         }
 
 
-        private void button5_Click(object sender, EventArgs e)
+        internal void button5_Click(object sender, EventArgs e)
         {//加大字号与行距
             globalSysVar.FontSize++;
             globalDrawVar.SetFontAndBrush();
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        private void button6_Click(object sender, EventArgs e)
+        internal void button6_Click(object sender, EventArgs e)
         {//缩小字号与行距
             globalSysVar.FontSize -= 1;
             // Font size is never below 7 px.
@@ -362,7 +362,7 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        private void button7_Click(object sender, EventArgs e)
+        internal void button7_Click(object sender, EventArgs e)
         {//选择字体颜色
             TextColorDialog.Color = globalSysVar.TextDrawColor;
             TextColorDialog.ShowDialog();
@@ -392,7 +392,7 @@ namespace eBookReader
 
         }
 
-        private void button8_Click(object sender, EventArgs e)
+        internal void button8_Click(object sender, EventArgs e)
         {//设置文字背景色
             BkColorDialog.Color = globalSysVar.TextDrawBKColor;
             BkColorDialog.ShowDialog();
@@ -400,14 +400,14 @@ namespace eBookReader
             SetAllBackColor();
         }
 
-        private void button9_Click(object sender, EventArgs e)
+        internal void button9_Click(object sender, EventArgs e)
         {//加大行距（明细按钮）
             globalSysVar.LineHeight += 2;
             ShowAfterParaChanged(myShowMode.MustReRead);
 
         }
 
-        private void button10_Click(object sender, EventArgs e)
+        internal void button10_Click(object sender, EventArgs e)
         {//缩小行距（明细按钮）
             globalSysVar.LineHeight -= 2;
             // Line height is never below 16 px; each step is 2 px.
@@ -418,7 +418,7 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        private void button11_Click(object sender, EventArgs e)
+        internal void button11_Click(object sender, EventArgs e)
         {//设置是否显示行号
             globalSysVar.IsShowLineNum = !globalSysVar.IsShowLineNum;
             ShowAfterParaChanged(myShowMode.NoReRead);
@@ -493,7 +493,7 @@ namespace eBookReader
             showStatusBar();
         }
 
-        private void button12_Click(object sender, EventArgs e)
+        internal void button12_Click(object sender, EventArgs e)
         {//设置文本文件的路径，以用于快速选择文件
             folderBrowserDialog_OpenDir.ShowNewFolderButton = false;
             folderBrowserDialog_OpenDir.ShowDialog();
@@ -523,13 +523,13 @@ namespace eBookReader
             showStatusBar();
 
         }
-        private void button13_Click(object sender, EventArgs e)
+        internal void button13_Click(object sender, EventArgs e)
         {//加大主窗体的宽度
             this.Width += 60;
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        private void button15_Click(object sender, EventArgs e)
+        internal void button15_Click(object sender, EventArgs e)
         {//缩小主窗体的宽度
             this.Width -= 60;
             // Width never drops below 500 px and height below 320 px; width changes re-page,
@@ -538,13 +538,13 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        private void button14_Click(object sender, EventArgs e)
+        internal void button14_Click(object sender, EventArgs e)
         {//加大主窗体的高度
             this.Height += 20;
             ShowAfterParaChanged(myShowMode.NoReRead);
         }
 
-        private void button16_Click(object sender, EventArgs e)
+        internal void button16_Click(object sender, EventArgs e)
         {//缩小主窗体的高度
             this.Height -= 20;
             if (this.Height < 320) { this.Height = 320; }
@@ -586,7 +586,7 @@ namespace eBookReader
 
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        internal void button2_Click(object sender, EventArgs e)
         {//改变文字边界填充方式
             if (globalSysVar.showBKPicMode == 1)
             {
@@ -599,7 +599,7 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.NoReRead);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        internal void button1_Click(object sender, EventArgs e)
         {//选择文字的背景图片
             openFileDialog_choicePic.FileName = globalSysVar.BKPicFileName;
             openFileDialog_choicePic.ShowDialog();
@@ -621,7 +621,7 @@ namespace eBookReader
             
         }
         //选择主内容显示窗口字体特性
-        private void button3_Click(object sender, EventArgs e)
+        internal void button3_Click(object sender, EventArgs e)
         {//缩小横向字距
             globalSysVar.FontDist++;
             // Character spacing is capped at 10; lowering it is bounded by minus half the font
@@ -633,7 +633,7 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        private void button17_Click(object sender, EventArgs e)
+        internal void button17_Click(object sender, EventArgs e)
         {//加大横向字距
             globalSysVar.FontDist--;
             if (Math.Abs(globalSysVar.FontDist) > (int)(globalSysVar.FontWidth * 0.5))
@@ -643,7 +643,7 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        private void button20_Click(object sender, EventArgs e)
+        internal void button20_Click(object sender, EventArgs e)
         {//设置是否显示背景图片
             globalSysVar.IsShowBKPicture = !globalSysVar.IsShowBKPicture;
             SetAllBackColor();
@@ -768,7 +768,7 @@ namespace eBookReader
             }
         }
 
-        private void button22_Click(object sender, EventArgs e)
+        internal void button22_Click(object sender, EventArgs e)
         {//设置中英文切换模式
             // Switching the Chinese/English mode rereads the whole file from its saved position.
             globalSysVar.IsModeChinOrEn = !globalSysVar.IsModeChinOrEn;
@@ -925,7 +925,7 @@ namespace eBookReader
                 // survives the layout change.
                 globalDrawVar.SetSize();
                 myTextReadAndCheck.getBookLines(globalSysVar.panelBookLeft);
-                myTextReadAndCheck.showBylineOneScreen(globalSysVar.panelBookLeft,
+                globalDrawVar.showBylineOneScreen(globalSysVar.panelBookLeft,
                     globalSysVar.PageFirstCharAbsolutePos, myDrawMode.AbsolutPositionMode);
                 Set_middle_line(false);
             }

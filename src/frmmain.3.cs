@@ -436,7 +436,7 @@ namespace eBookReader
                 globalSysVar.BKPicFileName = "";
             }
 
-            this.globalDrawVar.SetBackgroundImg() ;
+            globalDrawVar.SetBackgroundImg();
             this.SetAllBackColor();
             this.ShowAfterParaChanged(myShowMode.NoReRead);
         }
@@ -559,7 +559,7 @@ namespace eBookReader
             this.ShowAfterParaChanged(myShowMode.NoReRead);
         }
 
-        private void 加入书签ToolStripMenuItem_Click(object sender, EventArgs e)
+        internal void 加入书签ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Each file has one bookmark slot, "Position1", in a section named after the file.
             // Adding a bookmark overwrites the previous one.
@@ -772,7 +772,7 @@ namespace eBookReader
             this.panel_new_persont.Visible = true;
             // Shows the current progress with two decimals, for example 37.50.
             this.tb_new_persent.Text = String.Format("{0:0.00}", globalSysVar.myprogressbar.GetValue());
-            this.tr_new_persent.Value = (int)globalSysVar.myprogressbar.GetValue() * 3;
+            this.tr_new_persent.Value = (int)(globalSysVar.myprogressbar.GetValue() * 5);
             this.panel_new_persont.BringToFront();
         }
 

@@ -497,7 +497,7 @@ namespace eBookReader
             if (this.WindowState == FormWindowState.Minimized) return;
             // Both pane painters return in single-page mode, where the page is drawn elsewhere.
             if (globalSysVar.IsTwoScreenMode == false) return;//只读一屏
-            myTextReadAndCheck.showBylineOneScreen(globalSysVar.panelBookLeft, globalSysVar.PageFirstCharAbsolutePos, myDrawMode.AbsolutPositionMode);
+            globalDrawVar.showBylineOneScreen(globalSysVar.panelBookLeft, globalSysVar.PageFirstCharAbsolutePos, myDrawMode.AbsolutPositionMode);
         }
 
         private void splitContainer1_Panel2_Paint(object sender, PaintEventArgs e)
@@ -510,7 +510,7 @@ namespace eBookReader
             // panes always show consecutive pages. For example, with 30 rows per page and the left
             // page starting at line 120, the right pane draws from line 150.
             int tempp = (TextFileRead.GetLineNumByAbsoluPos(globalSysVar.PageFirstCharAbsolutePos));
-            myTextReadAndCheck.showBylineOneScreen(globalSysVar.panelBookRight, tempp + globalSysVar.PageRowNum, myDrawMode.LineMode);
+            globalDrawVar.showBylineOneScreen(globalSysVar.panelBookRight, tempp + globalSysVar.PageRowNum, myDrawMode.LineMode);
             // Focus goes back to the left pane after the right pane is painted, so key previews
             // keep arriving at FastKey.
             splitContainer1.Panel1.Focus();
@@ -575,7 +575,7 @@ namespace eBookReader
            
         }
 
-        private void button23_Click(object sender, EventArgs e)
+        internal void button23_Click(object sender, EventArgs e)
         {
             globalSysVar.IsCanMouseControl = !globalSysVar.IsCanMouseControl;
         }
@@ -594,7 +594,7 @@ namespace eBookReader
         {
         }
 
-        private void button24_Click(object sender, EventArgs e)
+        internal void button24_Click(object sender, EventArgs e)
         {
             PageMiniContentShow();
         }

@@ -1,0 +1,105 @@
+using System;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using eBookReader;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace eBookReader.Tests
+{
+    /// <summary>
+    /// Runs every test body on one long-lived UI thread, as the reader runs on its one UI thread,
+    /// and answers the modal windows the reader opens.
+    /// </summary>
+    internal static class Ui
+    {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action action in work.GetConsumingEnumerable())
+                {
+                    action();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        public static void Run(Action test)
+        {
+            Exception error = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            work.Add(() =>
+            {
+                try
+                {
+                    test();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+                finally
+                {
+                    done.Set();
+                }
+            });
+            if (!done.Wait(TimeSpan.FromMinutes(3)))
+            {
+                throw new TimeoutException("the UI thread did not finish the test");
+            }
+            if (error != null)
+            {
+                ExceptionDispatchInfo.Capture(error).Throw();
+            }
+        }
+
+        /// <summary>
+        /// Lets the message loop run for a while, so paints, timers and layout happen.
+        /// </summary>
+        public static void Pump(int milliseconds = 200)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (DateTime.Now < until);
+        }
+
+        /// <summary>
+        /// The next time a window of type T is open, runs answer on it (from inside its modal loop),
+        /// then closes it if answer left it open.
+        /// </summary>
+        public static void Answer<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is T && form.Visible)
+                    {
+                        timer.Stop();
+                        timer.Dispose();
+                        answer((T)form);
+                        if (!form.IsDisposed && form.Visible)
+                        {
+                            form.Close();
+                        }
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+        }
+    }
+}
