@@ -66,9 +66,20 @@ namespace eBookReader
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Mono raises Load again whenever the window's handle is made anew, as compact mode and
+        /// full screen do; the reader sets itself up on the first Load only, as on Windows.
+        /// </summary>
+        private bool isLoaded;
+
         //窗体装载时处理
         private void frmmain_Load(object sender, EventArgs e)
         {
+            if (isLoaded)
+            {
+                return;
+            }
+            isLoaded = true;
 
             SetMenuFont();//设置菜单的字体，以使菜单在win7下字体与系统一致。
 

@@ -17,12 +17,14 @@ namespace eBookReader.Tests
 
         /// <summary>
         /// Under the test host the program's folder is the SDK's: the settings files go to the
-        /// tests' own folder instead, the working folder is the tests' output folder (where the
+        /// tests' own folder instead, the clock may set its label from its own thread as Program.Main
+        /// allows, the working folder is the tests' output folder (where the
         /// reader looks for Interop.SpeechLib.dll and the stand-ins log), and stubs/bin is on PATH.
         /// </summary>
         static Reader()
         {
             Directory.CreateDirectory(Folder);
+            Control.CheckForIllegalCrossThreadCalls = false;
             globalSysVar.SettingFile = globalSysVar.SettingsClass.Path = Path.Combine(Folder, "settings.ini");
             globalSysVar.LocalBooksIniFile = globalSysVar.IniLocalBooks.Path = Path.Combine(Folder, "localBooks.ini");
             globalSysVar.BookMarkIniFile = globalSysVar.IniBookMarks.Path = Path.Combine(Folder, "BookMarks.ini");
@@ -84,14 +86,21 @@ namespace eBookReader.Tests
             globalSysVar.IsModeChinOrEn = true;
             globalSysVar.IsParagraphBlank = true;
             globalSysVar.IsCanAutoScroll = false;
+            // A started reader owns the one progress bar, and closing it disposes the bar: each
+            // start gets a new one, as each run of the program does.
+            globalSysVar.myprogressbar = new MyProgressBar();
         }
 
         /// <summary>
         /// Shows a new main window started with book as its argument (none for null).
         /// </summary>
-        public static frmmain Open(string book)
+        public static frmmain Open(string book, bool keepSettings = false)
         {
-            ResetSettings();
+            if (!keepSettings)
+            {
+                ResetSettings();
+            }
+            globalSysVar.myprogressbar = new MyProgressBar();
             globalSysVar.SysParaments = book ?? "";
             frmmain main = new frmmain();
             globalSysVar.myFrmMain = main;
@@ -117,6 +126,14 @@ namespace eBookReader.Tests
         }
 
         /// <summary>
+        /// Calls a method of the reader's that is not public, such as an event handler.
+        /// </summary>
+        public static object Call(object owner, string method, params object[] arguments)
+        {
+            return owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, arguments);
+        }
+
+        /// <summary>
         /// Clicks a menu item or toolbar button of the main window, by its field name.
         /// </summary>
         public static void Click(frmmain main, string item)
@@ -130,7 +147,7 @@ namespace eBookReader.Tests
         /// </summary>
         public static void Key(frmmain main, Keys key)
         {
-            typeof(frmmain).GetMethod("FastKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { (int)key });
+            Call(main, "FastKey", (int)key);
             Ui.Pump(100);
         }
 

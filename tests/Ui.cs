@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Concurrent;
-using System.IO;
+using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -75,10 +75,10 @@ namespace eBookReader.Tests
         }
 
         /// <summary>
-        /// The next time a window of type T is open, runs answer on it (from inside its modal loop),
-        /// then closes it if answer left it open.
+        /// The next time a window of type T (and which, when given) is open, runs answer on it from
+        /// inside its modal loop, then closes it if answer left it open.
         /// </summary>
-        public static void Answer<T>(Action<T> answer) where T : Form
+        public static void Answer<T>(Action<T> answer, Func<T, bool> which = null) where T : Form
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
@@ -86,20 +86,30 @@ namespace eBookReader.Tests
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is T && form.Visible)
+                    T found = form as T;
+                    if (found != null && found.Visible && (which == null || which(found)))
                     {
                         timer.Stop();
                         timer.Dispose();
-                        answer((T)form);
-                        if (!form.IsDisposed && form.Visible)
+                        answer(found);
+                        if (!found.IsDisposed && found.Visible)
                         {
-                            form.Close();
+                            found.Close();
                         }
                         return;
                     }
                 }
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Closes the next message box, handing its text to seen.
+        /// </summary>
+        public static void AnswerMessageBox(Action<string> seen)
+        {
+            Answer<Form>(box => seen((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box)),
+                box => box.GetType().Name == "MessageBoxForm");
         }
     }
 }

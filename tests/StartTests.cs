@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using eBookReader;
+using Microsoft.Win32;
+using Xunit;
+
+namespace eBookReader.Tests
+{
+    public class StartTests
+    {
+        private static void RunMain(params string[] args)
+        {
+            typeof(frmmain).Assembly.GetType("eBookReader.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic)
+                .Invoke(null, new object[] { args });
+        }
+
+        [Fact]
+        public void J1_TheStartOpensATxtArgumentAndRefusesOtherFiles()
+        {
+            Ui.Run(() =>
+            {
+                string book = Reader.ChineseBook();
+                Reader.ResetSettings();
+                string shown = null;
+                Ui.Answer<frmmain>(main =>
+                {
+                    Ui.Pump(300);
+                    shown = Reader.FirstLine();
+                    main.Close();
+                });
+                RunMain(book);
+                Assert.Equal(book, globalSysVar.eFileName);
+                Assert.StartsWith("第1章 山村1", shown);
+
+                string refused = null;
+                Ui.AnswerMessageBox(text => refused = text);
+                globalSysVar.myFrmMain = null;
+                RunMain(Path.Combine(Reader.Folder, "book.doc"));
+                Assert.Equal("不支持此类文件格式！", refused);
+                Assert.Null(globalSysVar.myFrmMain);
+            });
+        }
+
+        [Fact]
+        public void J4_SettingsAndTheBooksPlaceWrittenOnCloseComeBackOnTheNextStart()
+        {
+            Ui.Run(() =>
+            {
+                string book = Reader.ChineseBook();
+                frmmain main = Reader.Open(book);
+                Reader.Click(main, "下一页ToolStripMenuItem1");
+                Reader.Click(main, "下一页ToolStripMenuItem1");
+                Reader.Call(main, "button9_Click", null, EventArgs.Empty);
+                int place = globalSysVar.PageFirstCharAbsolutePos;
+                int lineHeight = globalSysVar.LineHeight;
+                Reader.Close(main);
+                Assert.Equal(place.ToString(), globalSysVar.SettingsClass.IniReadValue("HistoryFiles", book));
+
+                globalSysVar.LineHeight = 32;
+                globalSysVar.eFileName = "";
+                globalSysVar.eFileContent = null;
+                main = Reader.Open(null, true);
+                try
+                {
+                    Assert.Equal(book, globalSysVar.eFileName);
+                    Assert.Equal(lineHeight, globalSysVar.LineHeight);
+                    Assert.Equal(place, globalSysVar.PageFirstCharAbsolutePos);
+                }
+                finally
+                {
+                    Reader.Close(main);
+                }
+            });
+        }
+
+        [Fact]
+        public void J21_TheExplorerEntryIsAddedAndRemoved()
+        {
+            Ui.Run(() =>
+            {
+                Registry.ClassesRoot.CreateSubKey("*\\shell").Close();
+                frmmain main = Reader.Open(Reader.ChineseBook());
+                try
+                {
+                    string entry = "*\\shell\\" + globalSysVar.mRightMenuName + "\\command";
+                    Reader.Click(main, "加入右键菜单ToolStripMenuItem1");
+                    using (RegistryKey command = Registry.ClassesRoot.OpenSubKey(entry))
+                    {
+                        Assert.Equal(Application.ExecutablePath + " %1", command.GetValue(""));
+                    }
+                    Assert.Equal("取消右键菜单", Reader.Member<ToolStripMenuItem>(main, "加入右键菜单ToolStripMenuItem1").Text);
+
+                    Reader.Click(main, "加入右键菜单ToolStripMenuItem1");
+                    Assert.Null(Registry.ClassesRoot.OpenSubKey(entry));
+                    Assert.Equal("加入右键菜单", Reader.Member<ToolStripMenuItem>(main, "加入右键菜单ToolStripMenuItem1").Text);
+                }
+                finally
+                {
+                    Reader.Close(main);
+                }
+            });
+        }
+
+        [Fact]
+        public void J23_ExitClosesAndSavesButLeavesCompactModeFirst()
+        {
+            Ui.Run(() =>
+            {
+                string book = Reader.ChineseBook();
+                frmmain main = Reader.Open(book);
+                try
+                {
+                    Reader.Click(main, "简洁显示ToolStripMenuItem1");
+                    Assert.True(globalSysVar.IsPageMiniContentShow);
+                    Reader.Click(main, "退出系统ToolStripMenuItem");
+                    Assert.False(globalSysVar.IsPageMiniContentShow);
+                    Assert.False(main.IsDisposed);
+
+                    File.Delete(globalSysVar.SettingFile);
+                    Reader.Click(main, "退出系统ToolStripMenuItem");
+                    Assert.True(main.IsDisposed);
+                    Assert.Equal(book, globalSysVar.SettingsClass.IniReadValue("FileAndPath", "LastOpenFile"));
+                }
+                finally
+                {
+                    Reader.Close(main);
+                }
+            });
+        }
+
+        [Fact]
+        public void J24_TheClockTicksEverySecond()
+        {
+            Ui.Run(() =>
+            {
+                frmmain main = Reader.Open(Reader.ChineseBook());
+                try
+                {
+                    ToolStripStatusLabel clock = Reader.Member<ToolStripStatusLabel>(main, "LblTimeShow");
+                    Ui.Pump(1500);
+                    string first = clock.Text;
+                    Ui.Pump(1500);
+                    Assert.NotEqual(first, clock.Text);
+                    Assert.Equal(DateTime.Now.ToLongTimeString().Length, clock.Text.Length);
+                }
+                finally
+                {
+                    Reader.Close(main);
+                }
+            });
+        }
+    }
+}
