@@ -55,7 +55,9 @@ namespace eBookReader
                         AddParagraphLines(gr, text, paragraphStart, paragraphEnd, width);
                         if (globalSysVar.IsParagraphBlank)
                         {
-                            globalSysVar.ListFileLines.Add(new arrayFileLines(Math.Min(paragraphEnd + 1, text.Length), 0));
+                            // The blank line holds the paragraph's '\n' (and any blank lines of
+                            // the book after it), so it draws nothing.
+                            globalSysVar.ListFileLines.Add(new arrayFileLines(paragraphEnd, 0));
                         }
                     }
                     paragraphStart = paragraphEnd + 1;

@@ -61,7 +61,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void PositionsMapToTheLineHoldingThemAndBlankLinesGiveWayToTheNextLine()
+        public void PositionsMapToTheLineHoldingThem()
         {
             Ui.Run(() =>
             {
@@ -71,13 +71,12 @@ namespace eBookReader.Tests
                 globalSysVar.ListFileLines.Add(new arrayFileLines(0, 1));
                 globalSysVar.ListFileLines.Add(new arrayFileLines(5, 0));
                 globalSysVar.ListFileLines.Add(new arrayFileLines(9, 0));
-                globalSysVar.ListFileLines.Add(new arrayFileLines(9, 1));
                 Assert.Equal(0, TextFileRead.GetLineNumByAbsoluPos(0));
                 Assert.Equal(1, TextFileRead.GetLineNumByAbsoluPos(8));
-                Assert.Equal(3, TextFileRead.GetLineNumByAbsoluPos(9));
-                Assert.Equal(3, TextFileRead.GetLineNumByAbsoluPos(1000));
+                Assert.Equal(2, TextFileRead.GetLineNumByAbsoluPos(9));
+                Assert.Equal(2, TextFileRead.GetLineNumByAbsoluPos(1000));
                 Assert.Equal(5, TextFileRead.GetAbsoluPosByLineNumber(1));
-                Assert.Equal(20, TextFileRead.GetAbsoluPosByLineNumber(4));
+                Assert.Equal(20, TextFileRead.GetAbsoluPosByLineNumber(3));
             });
         }
 
@@ -98,7 +97,7 @@ namespace eBookReader.Tests
 
                 globalSysVar.IsParagraphBlank = true;
                 myTextReadAndCheck.getBookLines(page);
-                Assert.Equal(new long[] { 0, 10, 20, 26, 27, 31 }, globalSysVar.ListFileLines.ConvertAll(line => line.id).ToArray());
+                Assert.Equal(new long[] { 0, 10, 20, 25, 27, 30 }, globalSysVar.ListFileLines.ConvertAll(line => line.id).ToArray());
                 Assert.Equal(new[] { 1, 0, 0, 0, 1, 0 }, globalSysVar.ListFileLines.ConvertAll(line => line.ret).ToArray());
                 Assert.Equal((400 - globalSysVar.Lefty - globalSysVar.TopDistance - globalSysVar.BottomDistance) / globalSysVar.LineHeight, globalSysVar.PageRowNum);
             });

@@ -74,7 +74,8 @@ namespace eBookReader.Tests
         }
 
         /// <summary>
-        /// Starts from the standard settings, with no favourites or bookmarks.
+        /// Starts from the standard settings, with no favourites or bookmarks and no book read,
+        /// as a new run of the program does.
         /// </summary>
         public static void ResetSettings()
         {
@@ -82,6 +83,9 @@ namespace eBookReader.Tests
             File.Delete(globalSysVar.BookMarkIniFile);
             File.WriteAllText(globalSysVar.SettingFile, Settings);
             globalSysVar.eFileName = "";
+            globalSysVar.eFileContent = null;
+            globalSysVar.eFileLength = 0;
+            globalSysVar.ListFileLines.Clear();
             globalSysVar.PageFirstCharAbsolutePos = 0;
             globalSysVar.IsModeChinOrEn = true;
             globalSysVar.IsParagraphBlank = true;

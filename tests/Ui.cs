@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -17,6 +18,11 @@ namespace eBookReader.Tests
     internal static class Ui
     {
         private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        /// <summary>
+        /// Answers a test left waiting; they end with the test, so none answers for the next one.
+        /// </summary>
+        private static readonly List<System.Windows.Forms.Timer> waiting = new List<System.Windows.Forms.Timer>();
 
         static Ui()
         {
@@ -48,6 +54,11 @@ namespace eBookReader.Tests
                 }
                 finally
                 {
+                    foreach (System.Windows.Forms.Timer timer in waiting)
+                    {
+                        timer.Dispose();
+                    }
+                    waiting.Clear();
                     done.Set();
                 }
             });
@@ -82,6 +93,7 @@ namespace eBookReader.Tests
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
             timer.Interval = 100;
+            waiting.Add(timer);
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
@@ -90,7 +102,6 @@ namespace eBookReader.Tests
                     if (found != null && found.Visible && (which == null || which(found)))
                     {
                         timer.Stop();
-                        timer.Dispose();
                         answer(found);
                         if (!found.IsDisposed && found.Visible)
                         {
