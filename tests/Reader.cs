@@ -82,17 +82,25 @@ namespace eBookReader.Tests
             File.Delete(globalSysVar.LocalBooksIniFile);
             File.Delete(globalSysVar.BookMarkIniFile);
             File.WriteAllText(globalSysVar.SettingFile, Settings);
-            globalSysVar.eFileName = "";
-            globalSysVar.eFileContent = null;
-            globalSysVar.eFileLength = 0;
-            globalSysVar.ListFileLines.Clear();
-            globalSysVar.PageFirstCharAbsolutePos = 0;
+            ForgetBook();
             globalSysVar.IsModeChinOrEn = true;
             globalSysVar.IsParagraphBlank = true;
             globalSysVar.IsCanAutoScroll = false;
             // A started reader owns the one progress bar, and closing it disposes the bar: each
             // start gets a new one, as each run of the program does.
             globalSysVar.myprogressbar = new MyProgressBar();
+        }
+
+        /// <summary>
+        /// No book is read, as at the start of a run of the program.
+        /// </summary>
+        public static void ForgetBook()
+        {
+            globalSysVar.eFileName = "";
+            globalSysVar.eFileContent = null;
+            globalSysVar.eFileLength = 0;
+            globalSysVar.ListFileLines.Clear();
+            globalSysVar.PageFirstCharAbsolutePos = 0;
         }
 
         /// <summary>

@@ -59,8 +59,7 @@ namespace eBookReader.Tests
                 Assert.Equal(place.ToString(), globalSysVar.SettingsClass.IniReadValue("HistoryFiles", book));
 
                 globalSysVar.LineHeight = 32;
-                globalSysVar.eFileName = "";
-                globalSysVar.eFileContent = null;
+                Reader.ForgetBook();
                 main = Reader.Open(null, true);
                 try
                 {
