@@ -24,7 +24,7 @@ namespace eBookReader
             }
             try
             {
-                System.Diagnostics.Process.Start("https://translate.google.com/?sl=auto&tl=zh-CN&op=translate&text=" + Uri.EscapeDataString(words));
+                BrowserStart.Open("https://translate.google.com/?sl=auto&tl=zh-CN&op=translate&text=" + Uri.EscapeDataString(words));
             }
             catch (Exception ex)
             {

@@ -950,9 +950,9 @@ namespace eBookReader
             try
             {
                 string receive;receive = "http://www.softhome.example/";
-                System.Diagnostics.Process.Start(receive);
+                BrowserStart.Open(receive);
                 receive = "http://wt.duote.com/soft/1499.html";
-                System.Diagnostics.Process.Start(receive);
+                BrowserStart.Open(receive);
              }
             catch
             {

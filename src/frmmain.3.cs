@@ -417,9 +417,9 @@ namespace eBookReader
             try
             {                
                 string myURL = "http://reader-home.example/";
-                System.Diagnostics.Process.Start(myURL);
+                BrowserStart.Open(myURL);
                 myURL = "http://wt.duote.com/soft/1499.html";
-                System.Diagnostics.Process.Start(myURL);
+                BrowserStart.Open(myURL);
             }
             catch
             {
@@ -446,7 +446,7 @@ namespace eBookReader
            
 
             string myURL = "http://reader-home.example/";
-            System.Diagnostics.Process.Start(myURL);
+            BrowserStart.Open(myURL);
         }
 
 

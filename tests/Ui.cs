@@ -62,7 +62,7 @@ namespace eBookReader.Tests
                     done.Set();
                 }
             });
-            if (!done.Wait(TimeSpan.FromMinutes(3)))
+            if (!done.Wait(TimeSpan.FromMinutes(1)))
             {
                 throw new TimeoutException("the UI thread did not finish the test");
             }
