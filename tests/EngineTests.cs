@@ -85,6 +85,9 @@ namespace eBookReader.Tests
         {
             Ui.Run(() =>
             {
+                globalSysVar.FontSize = 18;
+                globalSysVar.FontDist = -6;
+                globalDrawVar.SetFontAndBrush();
                 globalSysVar.eFileContent = (new string('天', 25) + "\n\n" + new string('地', 3) + "\n").ToCharArray();
                 globalSysVar.IsModeChinOrEn = true;
                 Panel page = new Panel();
