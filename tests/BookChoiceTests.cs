@@ -139,7 +139,7 @@ namespace eBookReader.Tests
                     main.frmbooklist.Hide();
                     globalSysVar.FilePath = Path.Combine(Reader.Folder, "没有这个目录");
                     Reader.Click(main, "toolStripButton5");
-                    Assert.Equal(0, list.Items.Count);
+                    Assert.Empty(list.Items);
                 }
                 finally
                 {
