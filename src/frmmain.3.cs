@@ -621,7 +621,12 @@ namespace eBookReader
         /// </summary>
         private void toolStripMain_VisibleChanged(object sender, EventArgs e)
         {
-            globalSysVar.IsShowToolStripMain = toolStripMain.Visible;
+            // Mono raises this also while the window is hidden, as compact mode and full screen
+            // hide it to change the bars; Windows does not, so the setting outlasts those modes.
+            if (this.Visible)
+            {
+                globalSysVar.IsShowToolStripMain = toolStripMain.Visible;
+            }
         }
 
         /// <summary>
@@ -629,7 +634,10 @@ namespace eBookReader
         /// </summary>
         private void menuStrip1_VisibleChanged(object sender, EventArgs e)
         {
-            globalSysVar.IsShowMainMenu = menuStrip1.Visible;
+            if (this.Visible)
+            {
+                globalSysVar.IsShowMainMenu = menuStrip1.Visible;
+            }
         }
 
         private void toolStripMenuItem_cc_Click(object sender, EventArgs e)

@@ -116,6 +116,7 @@ namespace eBookReader.Tests
                     Reader.Click(main, "退出系统ToolStripMenuItem");
                     Assert.False(globalSysVar.IsPageMiniContentShow);
                     Assert.False(main.IsDisposed);
+                    Assert.True(Reader.Member<MenuStrip>(main, "menuStrip1").Visible);
 
                     File.Delete(globalSysVar.SettingFile);
                     Reader.Click(main, "退出系统ToolStripMenuItem");
