@@ -89,7 +89,13 @@ namespace SpeechLib
             {
                 WaitUntilDone(-1);
             }
-            if (string.IsNullOrEmpty(text))
+            // The text reaches the speech engine as a zero-terminated string.
+            int end = text.IndexOf('\0');
+            if (end >= 0)
+            {
+                text = text.Substring(0, end);
+            }
+            if (text.Length == 0)
             {
                 return 0;
             }
