@@ -16,7 +16,10 @@ fi
 export MONO_IOMAP=all
 export PATH="$root/stubs/bin:$PATH"
 # Explorer's HKEY_CLASSES_ROOT\*\shell always exists on Windows; Mono's registry store starts empty.
-mkdir -p "$HOME/.mono/registry/ClassesRoot/*/shell"
+# Mono keeps HKEY_CLASSES_ROOT in its machine store (/etc/mono/registry, root's alone) unless
+# MONO_REGISTRY_PATH names another: point it at the user's store, where the key is created.
+export MONO_REGISTRY_PATH="$HOME/.mono/registry"
+mkdir -p "$MONO_REGISTRY_PATH/ClassesRoot/*/shell"
 # Mono names another process after its binary; run under the program's own name, as
 # eBookReader.exe runs on Windows, so that Program.Main finds a copy already running.
 runtime="$(readlink -f "$(command -v mono)")"
