@@ -66,6 +66,8 @@ namespace SpeechLib
 
         private Process speaking;
 
+        private static readonly object waiting = new object();
+
         public int Volume { get; set; } = 100;
 
         /// <summary>
@@ -143,7 +145,11 @@ namespace SpeechLib
         {
             try
             {
-                return process.WaitForExit(milliseconds);
+                // Mono's WaitForExit is not safe from two threads once standard error is read asynchronously.
+                lock (waiting)
+                {
+                    return process.WaitForExit(milliseconds);
+                }
             }
             catch (InvalidOperationException)
             {
@@ -171,6 +177,10 @@ namespace SpeechLib
             }
             catch (InvalidOperationException)
             {
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // The process ended on its own between HasExited and Kill.
             }
         }
 
