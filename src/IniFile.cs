@@ -837,8 +837,8 @@ namespace eBookReader
             RegistryKey newKey = rootKey.CreateSubKey(strMenuName);
             RegistryKey cKey = newKey.CreateSubKey("command");
             // Setting the empty name writes the key's default value, which Explorer reads as the
-            // command to run.
-            cKey.SetValue("", myprog + " %1");
+            // command to run; both paths are quoted, as either may hold spaces.
+            cKey.SetValue("", "\"" + myprog + "\" \"%1\"");
             cKey.Close();
             newKey.Close();
             rootKey.Close();
@@ -887,24 +887,28 @@ namespace eBookReader
         {
             string strOption = @"Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\.txt";
             RegistryKey rootKey = Registry.CurrentUser.OpenSubKey(strOption, true);
-            rootKey.CreateSubKey("OpenWithList");
+            rootKey.CreateSubKey("OpenWithList").Close();
             try
             {
-                // Windows may deny creating UserChoice. The error is only recorded, and the steps
-                // below still try to delete and recreate the key.
-                rootKey.CreateSubKey("UserChoice");
+                // Windows may deny creating UserChoice. The association cannot be set then: the
+                // error is recorded and shown, and nothing more is changed.
+                rootKey.CreateSubKey("UserChoice").Close();
             }
             catch (Exception ex)
             {
                 globalSysVar.ProgError = ex.Message;
+                MessageBox.Show("无写入注册表权限！");
+                rootKey.Close();
+                return;
             }
 
             // DeleteSubKey throws if the key has subkeys or does not exist. Both keys are created
             // just above, so they are present at this point.
             rootKey.DeleteSubKey("OpenWithList");
             rootKey.DeleteSubKey("UserChoice");
-            rootKey.CreateSubKey("OpenWithList");
-            rootKey.CreateSubKey("UserChoice");
+            rootKey.CreateSubKey("OpenWithList").Close();
+            rootKey.CreateSubKey("UserChoice").Close();
+            rootKey.Close();
             //获取软件名////
             int pos = Application.ExecutablePath.LastIndexOf('\\') + 1;
             string sFilename = Application.ExecutablePath.Substring(pos);
@@ -931,14 +935,14 @@ namespace eBookReader
                 globalSysVar.ProgError = ex.Message;
             }
 
-            rootKey.CreateSubKey(sFilename + @"\shell\open\command");
+            rootKey.CreateSubKey(sFilename + @"\shell\open\command").Close();
             rootKey.Close();
             rootKey = Registry.CurrentUser.OpenSubKey(strOption + sFilename + @"\shell\open\command", true);
             try
             {
                 // The exact path of the running executable is written here, so the registration
                 // goes stale if the program is moved.
-                rootKey.SetValue("", Application.ExecutablePath + "   %1");
+                rootKey.SetValue("", "\"" + Application.ExecutablePath + "\" \"%1\"");
             }
             catch (Exception ex)
             {

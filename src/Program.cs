@@ -63,8 +63,11 @@ namespace eBookReader
             {                
 				if (process.Id != currentProcess.Id)
 				{
-					// Only copies started from the same executable path count as this program.
-					if(process.MainModule.FileName == currentProcess.MainModule.FileName) 
+					// Only copies started from the same executable path count as this program; one
+					// whose module cannot be read (it has ended, or runs with other rights) does not.
+					string processFile = null;
+					try { processFile = process.MainModule.FileName; } catch (Exception) { }
+					if(processFile == currentProcess.MainModule.FileName) 
 					{
 						// With no file argument, any running copy is raised instead of starting
 						// another.

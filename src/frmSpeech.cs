@@ -60,7 +60,7 @@ namespace eBookReader
 		/// </summary>
 		private bool CheckBlank(char c)
 		{
-			char[] CharBlank={'\'',':', '!', '！','。', '.','：', '？', '?', '，','\n'};
+			char[] CharBlank={'\'',':', '!', '！','。', '.','：', '？', '?', '，', ',','\n'};
 			for (int i=0; i<CharBlank.Length; i++)
 		
 				if (c==CharBlank[i])
@@ -110,8 +110,9 @@ namespace eBookReader
 			trackBar_rate.Value = globalSysVar.Voice_rate;
 			label1.Text =  "朗读音量(" + trackBar_Vol.Value.ToString() + ")";
 			label2.Text =  "朗读速度(" + trackBar_rate.Value.ToString() + ")";
-			// SpeechTheBook writes lblText and the buttons from the worker thread, and this line
-			// turns off the cross-thread check that would otherwise throw.
+			// SpeechTheBook hands its writes to lblText, the buttons and the main page to this
+			// window's thread through Invoke and does not rest on this line, which Program.Main
+			// also sets.
 			Control.CheckForIllegalCrossThreadCalls = false;
 			InitVoice();
 			// This thread is never started, so BeginReadOrStop's wait loop passes straight through
@@ -310,11 +311,12 @@ namespace eBookReader
 				}
 				// The end index includes the delimiter. For "ab。cd" read from 0, begin is 0, the
 				// delimiter is at 2, end is 3, and "ab。" is spoken.
-				ThisSentenceEndPos = countPos+1;
+				// The last sentence may end with the text and no delimiter: the end index stops there.
+				ThisSentenceEndPos = Math.Min(countPos+1, globalSysVar.eFileContent.Length);
 				
 				ThisSentenceLength = ThisSentenceEndPos - ThisSentenceBeginPos;
 
-				if (ThisSentenceEndPos >= globalSysVar.eFileContent.Length)
+				if (ThisSentenceBeginPos >= globalSysVar.eFileContent.Length)
 				{
 					break;
 				}
@@ -345,7 +347,7 @@ namespace eBookReader
 					
 					SpeechVoiceSpeakFlags SpFlags;
 					SpFlags = SpeechVoiceSpeakFlags.SVSFlagsAsync;
-					lblText.Text = this.strSpeak;
+					this.Invoke((MethodInvoker)delegate { lblText.Text = this.strSpeak; });
 					try
 					{
 						voice.Speak(strSpeak, SpFlags);
@@ -366,15 +368,18 @@ namespace eBookReader
 						{
 							try
 							{
-								if (globalSysVar.myFrmMain.Visible)
+								this.Invoke((MethodInvoker)delegate
 								{
-									myTextReadAndCheck.showBylines(beginLineNum, myDrawMode.LineMode);
-								}
-								else
-								{
-									globalSysVar.NowBeginPos = beginLineNum;
-									globalSysVar.PageFirstCharAbsolutePos = ThisSentenceEndPos;
-								}
+									if (globalSysVar.myFrmMain.Visible)
+									{
+										myTextReadAndCheck.showBylines(beginLineNum, myDrawMode.LineMode);
+									}
+									else
+									{
+										globalSysVar.NowBeginPos = beginLineNum;
+										globalSysVar.PageFirstCharAbsolutePos = ThisSentenceEndPos;
+									}
+								});
 							}
 							catch(Exception e)
 							{
@@ -388,8 +393,11 @@ namespace eBookReader
 			}
 			// Play and stop are reset here so the buttons are correct when the worker ends by
 			// itself at the end of the text.
-			this.bt_stop.Enabled = false;
-			this.bt_play.Enabled = true;
+			this.Invoke((MethodInvoker)delegate
+			{
+				this.bt_stop.Enabled = false;
+				this.bt_play.Enabled = true;
+			});
 			IsNowReading = false;
 		}
 

@@ -229,6 +229,9 @@ namespace eBookReader
             //设置间隔时间为1000毫秒（1秒）   
             aTimer.Interval = 1000;
 
+            // Each tick runs on this window's thread, which owns the controls it changes.
+            aTimer.SynchronizingObject = this;
+
             //设置是否执行System.Timers.Timer.Elapsed 事件   
             aTimer.Enabled = true;
 
@@ -1114,8 +1117,8 @@ namespace eBookReader
             float per;
             try
             {
-                // Progress is the first visible character as a percentage of the whole text; an
-                // empty or missing text throws here and shows 0.
+                // Progress is the first visible character as a percentage of the whole text; a
+                // missing text throws here and shows 0, an empty one gives NaN, shown as 0 below.
                 per = ((float)(globalSysVar.PageFirstCharAbsolutePos) * 100 / globalSysVar.eFileContent.Length);
             }
             catch
@@ -1125,7 +1128,7 @@ namespace eBookReader
 
             // The result is clamped to 0..100 because the position can lie past the text after a
             // reflow.
-            if (per < 0)
+            if (per < 0 || float.IsNaN(per))
             {
                 per = 0;
             }

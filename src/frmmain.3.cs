@@ -86,9 +86,8 @@ namespace eBookReader
                 // Comparing the type name filters out separators and other non-menu entries before
                 // the cast on the next lines.
                 string myType = (string)BottomStripScrollMenu.Items[i].GetType().ToString();
-                // Only names containing 秒 are considered. The minute items (60 and 120 seconds)
-                // have no 秒 in their names, so they are never checked here, even when their
-                // interval is the active one.
+                // Only names containing 秒 are considered. The minute items (时间间隔1分钟 and
+                // 时间间隔2分钟) are named 时间间隔60秒 and 时间间隔120秒, so they are checked too.
                 if (myType.Contains("ToolStripMenuItem") && BottomStripScrollMenu.Items[i].Name.ToString().Contains("秒"))
                 {
                     ToolStripMenuItem tsItem = (ToolStripMenuItem)BottomStripScrollMenu.Items[i];
@@ -241,6 +240,9 @@ namespace eBookReader
             }
             catch (System.Exception ex)
             {
+                // Without a speech window the reader comes back, and reading can be started again.
+                globalSysVar.IsNowSpeech = false;
+                this.Visible = true;
                 MessageBox.Show("无法支持语音朗读！" + ex.ToString());
             }
         }
@@ -570,12 +572,14 @@ namespace eBookReader
         {
             FrmBookmarks myfrm = new FrmBookmarks();
             myfrm.ShowDialog();
+            myfrm.Dispose();
         }
 
         private void 书签设置管理ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FrmBookmarks myfrm = new FrmBookmarks();
             myfrm.ShowDialog();
+            myfrm.Dispose();
         }
 
         private void panelReadArea_MouseEnter(object sender, EventArgs e)
@@ -671,14 +675,20 @@ namespace eBookReader
 
         private void 设置背景颜色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.colorDialog_top.ShowDialog();
+            if (this.colorDialog_top.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             globalSysVar.TextPanelTopColor = colorDialog_top.Color;
             this.toolStripMain.BackColor = globalSysVar.TextPanelTopColor;
         }
 
         private void 设置面板背景颜色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            this.colorDialog_button.ShowDialog();
+            if (this.colorDialog_button.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
             globalSysVar.TextPanelButtonColor = colorDialog_button.Color;
             this.statusStripLast.BackColor = globalSysVar.TextPanelButtonColor;
             this.panelProgressBar.BackColor = globalSysVar.TextPanelButtonColor;

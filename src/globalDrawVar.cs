@@ -483,21 +483,25 @@ namespace eBookReader
                 {
                     if (globalSysVar.IsOsVersion7)
                     {
-                        grBitmapCav.FillRectangle(new SolidBrush(
-                            Color.FromArgb(177, 157, 147)),
-                            new RectangleF(0, control.Height - 5, control.Width, control.Height - 5));
-                        grBitmapCav.FillRectangle(new SolidBrush(
-                            Color.FromArgb(177, 157, 147)),
-                            new RectangleF(control.Width - 5, 0, control.Width, control.Height));
+                        using (SolidBrush frameBrush = new SolidBrush(
+                            Color.FromArgb(177, 157, 147)))
+                        {
+                            grBitmapCav.FillRectangle(frameBrush,
+                                new RectangleF(0, control.Height - 5, control.Width, control.Height - 5));
+                            grBitmapCav.FillRectangle(frameBrush,
+                                new RectangleF(control.Width - 5, 0, control.Width, control.Height));
+                        }
                     }
                     else
                     {
-                        grBitmapCav.FillRectangle(new SolidBrush(
-                            Color.White),
-                            new RectangleF(0, control.Height - 5, control.Width, control.Height - 5));
-                        grBitmapCav.FillRectangle(new SolidBrush(
-                            Color.White),
-                            new RectangleF(control.Width - 5, 0, control.Width, control.Height));
+                        using (SolidBrush frameBrush = new SolidBrush(
+                            Color.White))
+                        {
+                            grBitmapCav.FillRectangle(frameBrush,
+                                new RectangleF(0, control.Height - 5, control.Width, control.Height - 5));
+                            grBitmapCav.FillRectangle(frameBrush,
+                                new RectangleF(control.Width - 5, 0, control.Width, control.Height));
+                        }
                     }
                     grBitmapCav.DrawImage(ImgShape,
                         new RectangleF(3, control.Height - 5, control.Width, 5),
@@ -507,8 +511,14 @@ namespace eBookReader
                         new RectangleF(control.Width - 5, 5, 5, control.Height),
                         new RectangleF(ImgShape.Width - 5, 5, 5, ImgShape.Height),
                         GraphicsUnit.Pixel);
-                    grBitmapCav.DrawRectangle(new Pen(globalSysVar.TextDrawColor, 1), new Rectangle(0, 0, control.Width - 7, control.Height - 7));
-                    grBitmapCav.DrawRectangle(new Pen(Color.DarkGray, 1), new Rectangle(1, 1, control.Width - 8, control.Height - 8));
+                    using (Pen framePen = new Pen(globalSysVar.TextDrawColor, 1))
+                    {
+                        grBitmapCav.DrawRectangle(framePen, new Rectangle(0, 0, control.Width - 7, control.Height - 7));
+                    }
+                    using (Pen framePen = new Pen(Color.DarkGray, 1))
+                    {
+                        grBitmapCav.DrawRectangle(framePen, new Rectangle(1, 1, control.Width - 8, control.Height - 8));
+                    }
                 }
                 catch (Exception err)
                 {
@@ -817,9 +827,9 @@ namespace eBookReader
             // plus drawing time.
             if ((globalSysVar.IsAnimationEffect) && (globalSysVar.IsNeedOrCanAnimation) && (control.Width<=1400) && (control.Height<=900))
             {
-                // The step size is a tenth of the panel height. For a 600-pixel panel, inc is 60,
-                // so the loop draws about ten frames.
-                inc = control.Height / dep;
+                // The step size is a tenth of the panel height, at least one pixel. For a 600-pixel
+                // panel, inc is 60, so the loop draws about ten frames.
+                inc = Math.Max(1, control.Height / dep);
                 if (!globalSysVar.IsPageToUppePlace)
                 {
                     // The page slides up from the bottom edge. Each frame draws the whole finished
@@ -980,6 +990,11 @@ namespace eBookReader
             else
             {
                 ControlGr = PanelLeftGr;
+            }
+            // Before the two-page mode's graphics are made, the right panel has none to draw on.
+            if (ControlGr == null)
+            {
+                return;
             }
 
             ControlGr.DrawImage(BitmapCav, 0, 0);

@@ -82,6 +82,30 @@ namespace eBookReader.Tests
         }
 
         [Fact]
+        public void J3_AnAnimatedPageTurnEndsOnAPageOnlyAFewPixelsHigh()
+        {
+            Ui.Run(() =>
+            {
+                frmmain main = Reader.Open(Reader.ChineseBook());
+                try
+                {
+                    Reader.Click(main, "翻页动画效果ToolStripMenuItem");
+                    Panel page = Reader.Member<Panel>(main, "panelReadArea");
+                    main.Height -= page.Height - 5;
+                    Ui.Pump(300);
+                    Assert.InRange(page.Height, 1, 9);
+                    Reader.Key(main, Keys.PageDown);
+                    Assert.False(globalSysVar.IsGrBimMapNowDrawing);
+                }
+                finally
+                {
+                    globalSysVar.IsAnimationEffect = false;
+                    Reader.Close(main);
+                }
+            });
+        }
+
+        [Fact]
         public void J12_CopyPagePutsThePagesTextOnTheClipboard()
         {
             Ui.Run(() =>

@@ -87,7 +87,7 @@ namespace eBookReader.Tests
                     Reader.Click(main, "加入右键菜单ToolStripMenuItem1");
                     using (RegistryKey command = Registry.ClassesRoot.OpenSubKey(entry))
                     {
-                        Assert.Equal(Application.ExecutablePath + " %1", command.GetValue(""));
+                        Assert.Equal("\"" + Application.ExecutablePath + "\" \"%1\"", command.GetValue(""));
                     }
                     Assert.Equal("取消右键菜单", Reader.Member<ToolStripMenuItem>(main, "加入右键菜单ToolStripMenuItem1").Text);
 
@@ -100,6 +100,15 @@ namespace eBookReader.Tests
                     Reader.Close(main);
                 }
             });
+        }
+
+        [Fact]
+        public void TheProgramsRegistryKeyIsAbsentBeforeItsFirstWrite()
+        {
+            Registry.LocalMachine.CreateSubKey("SOFTWARE").Close();
+            Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\welvotia_eBookReader", false);
+            object regs = Activator.CreateInstance(typeof(frmmain).Assembly.GetType("eBookReader.myRegs"), true);
+            Assert.False((bool)Reader.Call(regs, "IsRegeditExit", "Books"));
         }
 
         [Fact]
@@ -139,11 +148,14 @@ namespace eBookReader.Tests
                 try
                 {
                     ToolStripStatusLabel clock = Reader.Member<ToolStripStatusLabel>(main, "LblTimeShow");
+                    bool offTheWindowsThread = false;
+                    Reader.Member<System.Timers.Timer>(main, "aTimer").Elapsed += delegate { offTheWindowsThread |= main.InvokeRequired; };
                     Ui.Pump(1500);
                     string first = clock.Text;
                     Ui.Pump(1500);
                     Assert.NotEqual(first, clock.Text);
                     Assert.Equal(DateTime.Now.ToLongTimeString().Length, clock.Text.Length);
+                    Assert.False(offTheWindowsThread);
                 }
                 finally
                 {
