@@ -675,20 +675,14 @@ namespace eBookReader
 
         private void 设置背景颜色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.colorDialog_top.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
+            this.colorDialog_top.ShowDialog();
             globalSysVar.TextPanelTopColor = colorDialog_top.Color;
             this.toolStripMain.BackColor = globalSysVar.TextPanelTopColor;
         }
 
         private void 设置面板背景颜色ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.colorDialog_button.ShowDialog() != DialogResult.OK)
-            {
-                return;
-            }
+            this.colorDialog_button.ShowDialog();
             globalSysVar.TextPanelButtonColor = colorDialog_button.Color;
             this.statusStripLast.BackColor = globalSysVar.TextPanelButtonColor;
             this.panelProgressBar.BackColor = globalSysVar.TextPanelButtonColor;
