@@ -21,7 +21,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J5_ABookChosenFromTheHistoryOpensAtItsSavedPlace()
+        public void ABookChosenFromTheHistoryOpensAtItsSavedPlace()
         {
             Ui.Run(() =>
             {
@@ -49,7 +49,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J6_FavouritesAreAddedOpenedAndRemoved()
+        public void FavouritesAreAddedOpenedAndRemoved()
         {
             Ui.Run(() =>
             {
@@ -87,7 +87,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J6_AFavouriteThatNoLongerExistsIsNotOpened()
+        public void AFavouriteThatNoLongerExistsIsNotOpened()
         {
             Ui.Run(() =>
             {
@@ -116,7 +116,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J7_TheBookListShowsTheBooksFolderAndItsSubFoldersAndOpensOne()
+        public void TheBookListShowsTheBooksFolderAndItsSubFoldersAndOpensOne()
         {
             Ui.Run(() =>
             {
@@ -150,7 +150,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J8_TheLocalBooksAreTheTxtFilesBesideTheCurrentBook()
+        public void TheLocalBooksAreTheTxtFilesBesideTheCurrentBook()
         {
             Ui.Run(() =>
             {

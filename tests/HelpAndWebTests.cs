@@ -26,7 +26,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J18_TheLookUpAsksTheBrowserForTheEscapedWords()
+        public void TheLookUpAsksTheBrowserForTheEscapedWords()
         {
             Ui.Run(() =>
             {
@@ -56,7 +56,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J19_HelpAndAboutOpenFromTheirMenusAndClose()
+        public void HelpAndAboutOpenFromTheirMenusAndClose()
         {
             Ui.Run(() =>
             {
@@ -85,7 +85,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J20_TheHomePageAndUpdateCheckOpenInTheBrowser()
+        public void TheHomePageAndUpdateCheckOpenInTheBrowser()
         {
             Ui.Run(() =>
             {
@@ -104,7 +104,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J22_EditOpensTheBookInNotepad()
+        public void EditOpensTheBookInNotepad()
         {
             Ui.Run(() =>
             {

@@ -7,7 +7,7 @@ namespace eBookReader.Tests
     public class InBookTests
     {
         [Fact]
-        public void J9_AChapterChosenShowsItsTitleOnThePagesFirstLine()
+        public void AChapterChosenShowsItsTitleOnThePagesFirstLine()
         {
             Ui.Run(() =>
             {
@@ -30,7 +30,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J10_FindMovesThePageToTheNextMatch()
+        public void FindMovesThePageToTheNextMatch()
         {
             Ui.Run(() =>
             {
@@ -55,7 +55,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J10_AMissOrAnEmptyFieldIsSaidAndThePageStays()
+        public void AMissOrAnEmptyFieldIsSaidAndThePageStays()
         {
             Ui.Run(() =>
             {
@@ -91,7 +91,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J11_ABookmarkIsAddedGoneToAndDeleted()
+        public void ABookmarkIsAddedGoneToAndDeleted()
         {
             Ui.Run(() =>
             {

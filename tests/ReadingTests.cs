@@ -10,7 +10,7 @@ namespace eBookReader.Tests
     public class ReadingTests
     {
         [Fact]
-        public void J2_GbkAndUtf8BooksOpenWithTheirPagesAndWords()
+        public void GbkAndUtf8BooksOpenWithTheirPagesAndWords()
         {
             Ui.Run(() =>
             {
@@ -39,7 +39,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J3_PagesMoveByMenuKeysEndAndATypedPercentage()
+        public void PagesMoveByMenuKeysEndAndATypedPercentage()
         {
             Ui.Run(() =>
             {
@@ -82,7 +82,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J3_AnAnimatedPageTurnEndsOnAPageOnlyAFewPixelsHigh()
+        public void AnAnimatedPageTurnEndsOnAPageOnlyAFewPixelsHigh()
         {
             Ui.Run(() =>
             {
@@ -106,7 +106,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J12_CopyPagePutsThePagesTextOnTheClipboard()
+        public void CopyPagePutsThePagesTextOnTheClipboard()
         {
             Ui.Run(() =>
             {
@@ -127,7 +127,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J13_TwoPageModeShowsConsecutivePages()
+        public void TwoPageModeShowsConsecutivePages()
         {
             Ui.Run(() =>
             {
@@ -155,7 +155,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J14_BlankLinesAndLineJoiningChangeTheLines()
+        public void BlankLinesAndLineJoiningChangeTheLines()
         {
             Ui.Run(() =>
             {
@@ -180,7 +180,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J16_AutoScrollMovesThePageOneTickPastTheInterval()
+        public void AutoScrollMovesThePageOneTickPastTheInterval()
         {
             Ui.Run(() =>
             {

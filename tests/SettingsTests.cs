@@ -17,7 +17,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J15_TheSettingsWindowsButtonsChangeThePage()
+        public void TheSettingsWindowsButtonsChangeThePage()
         {
             Ui.Run(() =>
             {

@@ -28,7 +28,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J17_ReadAloudSpeaksFromThePageSentenceBySentenceAndStopsOnClose()
+        public void ReadAloudSpeaksFromThePageSentenceBySentenceAndStopsOnClose()
         {
             Ui.Run(() =>
             {
@@ -71,7 +71,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J17_TheBooksLastSentenceIsReadThoughNoDelimiterEndsIt()
+        public void TheBooksLastSentenceIsReadThoughNoDelimiterEndsIt()
         {
             Ui.Run(() =>
             {

@@ -17,7 +17,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J1_TheStartOpensATxtArgumentAndRefusesOtherFiles()
+        public void TheStartOpensATxtArgumentAndRefusesOtherFiles()
         {
             Ui.Run(() =>
             {
@@ -44,7 +44,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J4_SettingsAndTheBooksPlaceWrittenOnCloseComeBackOnTheNextStart()
+        public void SettingsAndTheBooksPlaceWrittenOnCloseComeBackOnTheNextStart()
         {
             Ui.Run(() =>
             {
@@ -75,7 +75,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J21_TheExplorerEntryIsAddedAndRemoved()
+        public void TheExplorerEntryIsAddedAndRemoved()
         {
             Ui.Run(() =>
             {
@@ -112,7 +112,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J23_ExitClosesAndSavesButLeavesCompactModeFirst()
+        public void ExitClosesAndSavesButLeavesCompactModeFirst()
         {
             Ui.Run(() =>
             {
@@ -140,7 +140,7 @@ namespace eBookReader.Tests
         }
 
         [Fact]
-        public void J24_TheClockTicksEverySecond()
+        public void TheClockTicksEverySecond()
         {
             Ui.Run(() =>
             {
