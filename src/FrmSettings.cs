@@ -14,27 +14,27 @@ namespace eBookReader
         public FrmSettings()
         {
             InitializeComponent();
-            AddCommand("字体", main => main.button4_Click);
-            AddCommand("加大字号", main => main.button5_Click);
-            AddCommand("缩小字号", main => main.button6_Click);
-            AddCommand("加大行距", main => main.button9_Click);
-            AddCommand("缩小行距", main => main.button10_Click);
-            AddCommand("加大字距", main => main.button3_Click);
-            AddCommand("缩小字距", main => main.button17_Click);
-            AddCommand("加宽窗口", main => main.button13_Click);
-            AddCommand("减窄窗口", main => main.button15_Click);
-            AddCommand("加高窗口", main => main.button14_Click);
-            AddCommand("减矮窗口", main => main.button16_Click);
-            AddCommand("显示行号", main => main.button11_Click);
-            AddCommand("文字颜色", main => main.button7_Click);
-            AddCommand("背景颜色", main => main.button8_Click);
-            AddCommand("背景图片", main => main.button1_Click);
-            AddCommand("图片填充方式", main => main.button2_Click);
-            AddCommand("显示/取消背景图片", main => main.button20_Click);
-            AddCommand("书籍目录", main => main.button12_Click);
-            AddCommand("中文/英文排版", main => main.button22_Click);
-            AddCommand("鼠标翻页", main => main.button23_Click);
-            AddCommand("简洁模式", main => main.button24_Click);
+            AddCommand("字体", main => main.cmdFont_Click);
+            AddCommand("加大字号", main => main.cmdFontSizeUp_Click);
+            AddCommand("缩小字号", main => main.cmdFontSizeDown_Click);
+            AddCommand("加大行距", main => main.cmdLineHeightUp_Click);
+            AddCommand("缩小行距", main => main.cmdLineHeightDown_Click);
+            AddCommand("加大字距", main => main.cmdFontDistUp_Click);
+            AddCommand("缩小字距", main => main.cmdFontDistDown_Click);
+            AddCommand("加宽窗口", main => main.cmdWidthUp_Click);
+            AddCommand("减窄窗口", main => main.cmdWidthDown_Click);
+            AddCommand("加高窗口", main => main.cmdHeightUp_Click);
+            AddCommand("减矮窗口", main => main.cmdHeightDown_Click);
+            AddCommand("显示行号", main => main.cmdLineNum_Click);
+            AddCommand("文字颜色", main => main.cmdTextColor_Click);
+            AddCommand("背景颜色", main => main.cmdBackColor_Click);
+            AddCommand("背景图片", main => main.cmdBackPicture_Click);
+            AddCommand("图片填充方式", main => main.cmdBackPictureMode_Click);
+            AddCommand("显示/取消背景图片", main => main.cmdShowBackPicture_Click);
+            AddCommand("书籍目录", main => main.cmdBooksFolder_Click);
+            AddCommand("中文/英文排版", main => main.cmdChinOrEn_Click);
+            AddCommand("鼠标翻页", main => main.cmdMouseControl_Click);
+            AddCommand("简洁模式", main => main.cmdPageMiniContent_Click);
             AddCommand("渐变背景颜色", main => delegate { main.SetBackTwoColors(); });
         }
 

@@ -575,7 +575,7 @@ namespace eBookReader
            
         }
 
-        internal void button23_Click(object sender, EventArgs e)
+        internal void cmdMouseControl_Click(object sender, EventArgs e)
         {
             globalSysVar.IsCanMouseControl = !globalSysVar.IsCanMouseControl;
         }
@@ -594,7 +594,7 @@ namespace eBookReader
         {
         }
 
-        internal void button24_Click(object sender, EventArgs e)
+        internal void cmdPageMiniContent_Click(object sender, EventArgs e)
         {
             PageMiniContentShow();
         }

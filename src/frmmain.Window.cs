@@ -335,7 +335,7 @@ namespace eBookReader
         }
 
 
-        internal void button4_Click(object sender, EventArgs e)
+        internal void cmdFont_Click(object sender, EventArgs e)
         {//设置字体
             //使用一个专门做字体的窗体来进行设置
             frmfont myfrmfont = new frmfont();
@@ -357,14 +357,14 @@ namespace eBookReader
         }
 
 
-        internal void button5_Click(object sender, EventArgs e)
+        internal void cmdFontSizeUp_Click(object sender, EventArgs e)
         {//加大字号与行距
             globalSysVar.FontSize++;
             globalDrawVar.SetFontAndBrush();
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        internal void button6_Click(object sender, EventArgs e)
+        internal void cmdFontSizeDown_Click(object sender, EventArgs e)
         {//缩小字号与行距
             globalSysVar.FontSize -= 1;
             // Font size is never below 7 px.
@@ -376,7 +376,7 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        internal void button7_Click(object sender, EventArgs e)
+        internal void cmdTextColor_Click(object sender, EventArgs e)
         {//选择字体颜色
             TextColorDialog.Color = globalSysVar.TextDrawColor;
             TextColorDialog.ShowDialog();
@@ -406,7 +406,7 @@ namespace eBookReader
 
         }
 
-        internal void button8_Click(object sender, EventArgs e)
+        internal void cmdBackColor_Click(object sender, EventArgs e)
         {//设置文字背景色
             BkColorDialog.Color = globalSysVar.TextDrawBKColor;
             BkColorDialog.ShowDialog();
@@ -414,14 +414,14 @@ namespace eBookReader
             SetAllBackColor();
         }
 
-        internal void button9_Click(object sender, EventArgs e)
+        internal void cmdLineHeightUp_Click(object sender, EventArgs e)
         {//加大行距（明细按钮）
             globalSysVar.LineHeight += 2;
             ShowAfterParaChanged(myShowMode.MustReRead);
 
         }
 
-        internal void button10_Click(object sender, EventArgs e)
+        internal void cmdLineHeightDown_Click(object sender, EventArgs e)
         {//缩小行距（明细按钮）
             globalSysVar.LineHeight -= 2;
             // Line height is never below 16 px; each step is 2 px.
@@ -432,7 +432,7 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        internal void button11_Click(object sender, EventArgs e)
+        internal void cmdLineNum_Click(object sender, EventArgs e)
         {//设置是否显示行号
             globalSysVar.IsShowLineNum = !globalSysVar.IsShowLineNum;
             ShowAfterParaChanged(myShowMode.NoReRead);
@@ -507,7 +507,7 @@ namespace eBookReader
             showStatusBar();
         }
 
-        internal void button12_Click(object sender, EventArgs e)
+        internal void cmdBooksFolder_Click(object sender, EventArgs e)
         {//设置文本文件的路径，以用于快速选择文件
             folderBrowserDialog_OpenDir.ShowNewFolderButton = false;
             folderBrowserDialog_OpenDir.ShowDialog();
@@ -537,13 +537,13 @@ namespace eBookReader
             showStatusBar();
 
         }
-        internal void button13_Click(object sender, EventArgs e)
+        internal void cmdWidthUp_Click(object sender, EventArgs e)
         {//加大主窗体的宽度
             this.Width += 60;
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        internal void button15_Click(object sender, EventArgs e)
+        internal void cmdWidthDown_Click(object sender, EventArgs e)
         {//缩小主窗体的宽度
             this.Width -= 60;
             // Width never drops below 500 px and height below 320 px; width changes re-page,
@@ -552,13 +552,13 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        internal void button14_Click(object sender, EventArgs e)
+        internal void cmdHeightUp_Click(object sender, EventArgs e)
         {//加大主窗体的高度
             this.Height += 20;
             ShowAfterParaChanged(myShowMode.NoReRead);
         }
 
-        internal void button16_Click(object sender, EventArgs e)
+        internal void cmdHeightDown_Click(object sender, EventArgs e)
         {//缩小主窗体的高度
             this.Height -= 20;
             if (this.Height < 320) { this.Height = 320; }
@@ -600,7 +600,7 @@ namespace eBookReader
 
         }
 
-        internal void button2_Click(object sender, EventArgs e)
+        internal void cmdBackPictureMode_Click(object sender, EventArgs e)
         {//改变文字边界填充方式
             if (globalSysVar.showBKPicMode == 1)
             {
@@ -613,7 +613,7 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.NoReRead);
         }
 
-        internal void button1_Click(object sender, EventArgs e)
+        internal void cmdBackPicture_Click(object sender, EventArgs e)
         {//选择文字的背景图片
             openFileDialog_choicePic.FileName = globalSysVar.BKPicFileName;
             openFileDialog_choicePic.ShowDialog();
@@ -635,8 +635,8 @@ namespace eBookReader
             
         }
         //选择主内容显示窗口字体特性
-        internal void button3_Click(object sender, EventArgs e)
-        {//缩小横向字距
+        internal void cmdFontDistUp_Click(object sender, EventArgs e)
+        {//加大横向字距
             globalSysVar.FontDist++;
             // Character spacing is capped at 10; lowering it is bounded by minus half the font
             // width, so glyphs may overlap by at most half.
@@ -647,8 +647,8 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        internal void button17_Click(object sender, EventArgs e)
-        {//加大横向字距
+        internal void cmdFontDistDown_Click(object sender, EventArgs e)
+        {//缩小横向字距
             globalSysVar.FontDist--;
             if (Math.Abs(globalSysVar.FontDist) > (int)(globalSysVar.FontWidth * 0.5))
             {
@@ -657,7 +657,7 @@ namespace eBookReader
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
 
-        internal void button20_Click(object sender, EventArgs e)
+        internal void cmdShowBackPicture_Click(object sender, EventArgs e)
         {//设置是否显示背景图片
             globalSysVar.IsShowBKPicture = !globalSysVar.IsShowBKPicture;
             SetAllBackColor();
@@ -782,7 +782,7 @@ namespace eBookReader
             }
         }
 
-        internal void button22_Click(object sender, EventArgs e)
+        internal void cmdChinOrEn_Click(object sender, EventArgs e)
         {//设置中英文切换模式
             // Switching the Chinese/English mode rereads the whole file from its saved position.
             globalSysVar.IsModeChinOrEn = !globalSysVar.IsModeChinOrEn;

@@ -52,7 +52,7 @@ namespace eBookReader.Tests
                 frmmain main = Reader.Open(book);
                 Reader.Click(main, "下一页ToolStripMenuItem1");
                 Reader.Click(main, "下一页ToolStripMenuItem1");
-                Reader.Call(main, "button9_Click", null, EventArgs.Empty);
+                Reader.Call(main, "cmdLineHeightUp_Click", null, EventArgs.Empty);
                 int place = globalSysVar.PageFirstCharAbsolutePos;
                 int lineHeight = globalSysVar.LineHeight;
                 Reader.Close(main);
