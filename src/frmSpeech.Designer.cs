@@ -235,7 +235,7 @@ namespace eBookReader
 			this.bt_stop.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
 			this.bt_stop.UseVisualStyleBackColor = true;
 			this.bt_stop.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panel_control_MouseMove);
-			this.bt_stop.Click += new System.EventHandler(this.button1_Click_1);
+			this.bt_stop.Click += new System.EventHandler(this.bt_stop_Click);
 			this.bt_stop.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel_control_MouseDown);
 			// 
 			// bt_play

@@ -58,12 +58,12 @@ namespace eBookReader
 		/// Both ASCII and full-width punctuation end a sentence, and so do an apostrophe and a
 		/// newline. A space does not.
 		/// </summary>
-		private bool CheckBlank(char c)
+		private bool IsSentenceEnd(char c)
 		{
-			char[] CharBlank={'\'',':', '!', '！','。', '.','：', '？', '?', '，', ',','\n'};
-			for (int i=0; i<CharBlank.Length; i++)
+			char[] CharSentenceEnd={'\'',':', '!', '！','。', '.','：', '？', '?', '，', ',','\n'};
+			for (int i=0; i<CharSentenceEnd.Length; i++)
 		
-				if (c==CharBlank[i])
+				if (c==CharSentenceEnd[i])
 					return true;
 			return false;
 		}
@@ -295,7 +295,7 @@ namespace eBookReader
 				// or a newline.
 				while (countPos < globalSysVar.eFileContent.Length)
 				{
-					if (CheckBlank(globalSysVar.eFileContent[countPos])) 
+					if (IsSentenceEnd(globalSysVar.eFileContent[countPos])) 
 					{
 						countPos++;continue;}
 					else
@@ -304,7 +304,7 @@ namespace eBookReader
 				ThisSentenceBeginPos = countPos; //段落开头
 				while (countPos < globalSysVar.eFileContent.Length)  
 				{
-					if (CheckBlank(globalSysVar.eFileContent[countPos])) 
+					if (IsSentenceEnd(globalSysVar.eFileContent[countPos])) 
 						break;
 					else
 						countPos++;
@@ -517,7 +517,7 @@ namespace eBookReader
 			return;
 		}
 
-		private void button1_Click_1(object sender, EventArgs e)
+		private void bt_stop_Click(object sender, EventArgs e)
 		{
 			if (this.IsNowReading == false) 
 				return;

@@ -347,7 +347,7 @@ namespace eBookReader
         }
 
         //显示菜单时时的判断
-        private void contextMenuStrip1_Opened(object sender, EventArgs e)
+        private void contextMenuMain_Opened(object sender, EventArgs e)
         {
             自动判断错误的换行ToolStripMenuItem.Checked = globalSysVar.IsAutoConnectParagraph;
             分屏显示ToolStripMenuItem.Checked = globalSysVar.IsTwoScreenMode;
@@ -402,7 +402,7 @@ namespace eBookReader
             Menu_HeadChar.Checked = globalSysVar.IsHeadCharLager;
         }
 
-        private void openFileDialog2_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
+        private void openFileDialog_singleFile_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             string tempstr;
             tempstr = openFileDialog_singleFile.FileName.Trim();
@@ -954,7 +954,7 @@ namespace eBookReader
             globalSysVar.IsAutoScrollByParagraph = false;
         }
 
-        private void 每次滚动5行ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 每次滚动1屏ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // This item sets the scroll step to one full page height, not to a fixed number of
             // lines.
@@ -962,9 +962,8 @@ namespace eBookReader
             globalSysVar.IsAutoScrollByParagraph = false;
         }
 
-        private void 时间间隔10秒ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 时间间隔2秒ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // This item sets an interval of 2, not the value in its name.
             globalSysVar.AutoScrollTimes = 2;
         }
 
@@ -973,7 +972,7 @@ namespace eBookReader
             globalSysVar.AutoScrollTimes = 5;
         }
 
-        private void 时间间隔10秒ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 时间间隔10秒ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             globalSysVar.AutoScrollTimes = 10;
         }

@@ -176,7 +176,7 @@ namespace eBookReader
             this.toolStripMenuItem50 = new System.Windows.Forms.ToolStripMenuItem();
             this.每次滚动1行ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.每次滚动3行ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.每次滚动5行ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.每次滚动1屏ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem15 = new System.Windows.Forms.ToolStripSeparator();
             this.时间间隔2秒ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.时间间隔5秒ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1095,7 +1095,7 @@ namespace eBookReader
             this.contextMenuMain.Name = "contextMenuStrip1";
             this.contextMenuMain.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
             this.contextMenuMain.Size = new System.Drawing.Size(201, 692);
-            this.contextMenuMain.Opened += new System.EventHandler(this.contextMenuStrip1_Opened);
+            this.contextMenuMain.Opened += new System.EventHandler(this.contextMenuMain_Opened);
             this.contextMenuMain.Closed += new System.Windows.Forms.ToolStripDropDownClosedEventHandler(this.contextMenuMain_Closed);
             // 
             // 下一页ToolStripMenuItem
@@ -1214,7 +1214,7 @@ namespace eBookReader
             this.Menu_HeadChar.Name = "Menu_HeadChar";
             this.Menu_HeadChar.Size = new System.Drawing.Size(200, 22);
             this.Menu_HeadChar.Text = "段首字突出显示";
-            this.Menu_HeadChar.Click += new System.EventHandler(this.toolStripMenuItem43_Click);
+            this.Menu_HeadChar.Click += new System.EventHandler(this.Menu_HeadChar_Click);
             // 
             // toolStripMenuItem2
             // 
@@ -1556,7 +1556,7 @@ namespace eBookReader
             this.toolStripMenuItem50,
             this.每次滚动1行ToolStripMenuItem,
             this.每次滚动3行ToolStripMenuItem,
-            this.每次滚动5行ToolStripMenuItem,
+            this.每次滚动1屏ToolStripMenuItem,
             this.toolStripMenuItem15,
             this.时间间隔2秒ToolStripMenuItem,
             this.时间间隔5秒ToolStripMenuItem,
@@ -1578,7 +1578,7 @@ namespace eBookReader
             this.BottomStripScrollMenu.RenderMode = System.Windows.Forms.ToolStripRenderMode.Professional;
             this.BottomStripScrollMenu.Size = new System.Drawing.Size(194, 402);
             this.BottomStripScrollMenu.Text = "自动滚屏设置";
-            this.BottomStripScrollMenu.Opening += new System.ComponentModel.CancelEventHandler(this.cMenuStripScroll_Opening);
+            this.BottomStripScrollMenu.Opening += new System.ComponentModel.CancelEventHandler(this.BottomStripScrollMenu_Opening);
             // 
             // toolStripMenuItem50
             // 
@@ -1601,12 +1601,12 @@ namespace eBookReader
             this.每次滚动3行ToolStripMenuItem.Text = "每次滚动3行";
             this.每次滚动3行ToolStripMenuItem.Click += new System.EventHandler(this.每次滚动3行ToolStripMenuItem_Click);
             // 
-            // 每次滚动5行ToolStripMenuItem
+            // 每次滚动1屏ToolStripMenuItem
             // 
-            this.每次滚动5行ToolStripMenuItem.Name = "每次滚动5行ToolStripMenuItem";
-            this.每次滚动5行ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
-            this.每次滚动5行ToolStripMenuItem.Text = "每次滚动1屏";
-            this.每次滚动5行ToolStripMenuItem.Click += new System.EventHandler(this.每次滚动5行ToolStripMenuItem_Click);
+            this.每次滚动1屏ToolStripMenuItem.Name = "每次滚动1屏ToolStripMenuItem";
+            this.每次滚动1屏ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
+            this.每次滚动1屏ToolStripMenuItem.Text = "每次滚动1屏";
+            this.每次滚动1屏ToolStripMenuItem.Click += new System.EventHandler(this.每次滚动1屏ToolStripMenuItem_Click);
             // 
             // toolStripMenuItem15
             // 
@@ -1618,7 +1618,7 @@ namespace eBookReader
             this.时间间隔2秒ToolStripMenuItem.Name = "时间间隔2秒ToolStripMenuItem";
             this.时间间隔2秒ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.时间间隔2秒ToolStripMenuItem.Text = "时间间隔2秒";
-            this.时间间隔2秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔10秒ToolStripMenuItem_Click);
+            this.时间间隔2秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔2秒ToolStripMenuItem_Click);
             // 
             // 时间间隔5秒ToolStripMenuItem
             // 
@@ -1632,7 +1632,7 @@ namespace eBookReader
             this.时间间隔10秒ToolStripMenuItem.Name = "时间间隔10秒ToolStripMenuItem";
             this.时间间隔10秒ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.时间间隔10秒ToolStripMenuItem.Text = "时间间隔10秒";
-            this.时间间隔10秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔10秒ToolStripMenuItem1_Click);
+            this.时间间隔10秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔10秒ToolStripMenuItem_Click);
             // 
             // 时间间隔15秒ToolStripMenuItem
             // 
@@ -1646,7 +1646,7 @@ namespace eBookReader
             this.时间间隔30秒ToolStripMenuItem.Name = "时间间隔30秒ToolStripMenuItem";
             this.时间间隔30秒ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.时间间隔30秒ToolStripMenuItem.Text = "时间间隔30秒";
-            this.时间间隔30秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔30秒ToolStripMenuItem1_Click);
+            this.时间间隔30秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔30秒ToolStripMenuItem_Click);
             // 
             // 时间间隔45秒ToolStripMenuItem
             // 
@@ -1660,7 +1660,7 @@ namespace eBookReader
             this.时间间隔60秒ToolStripMenuItem.Name = "时间间隔60秒ToolStripMenuItem";
             this.时间间隔60秒ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.时间间隔60秒ToolStripMenuItem.Text = "时间间隔1分钟";
-            this.时间间隔60秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔1分钟ToolStripMenuItem_Click);
+            this.时间间隔60秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔60秒ToolStripMenuItem_Click);
             // 
             // 时间间隔90秒ToolStripMenuItem
             // 
@@ -1674,7 +1674,7 @@ namespace eBookReader
             this.时间间隔120秒ToolStripMenuItem.Name = "时间间隔120秒ToolStripMenuItem";
             this.时间间隔120秒ToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.时间间隔120秒ToolStripMenuItem.Text = "时间间隔2分钟";
-            this.时间间隔120秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔2分钟ToolStripMenuItem_Click);
+            this.时间间隔120秒ToolStripMenuItem.Click += new System.EventHandler(this.时间间隔120秒ToolStripMenuItem_Click);
             // 
             // toolStripMenuItem19
             // 
@@ -1832,7 +1832,7 @@ namespace eBookReader
             // openFileDialog_singleFile
             // 
             this.openFileDialog_singleFile.FileName = "openFileDialog2";
-            this.openFileDialog_singleFile.FileOk += new System.ComponentModel.CancelEventHandler(this.openFileDialog2_FileOk);
+            this.openFileDialog_singleFile.FileOk += new System.ComponentModel.CancelEventHandler(this.openFileDialog_singleFile_FileOk);
             // 
             // imageList1
             // 

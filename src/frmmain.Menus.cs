@@ -13,7 +13,7 @@ namespace eBookReader
             globalSysVar.AutoScrollTimes = 15;
         }
 
-        private void 时间间隔30秒ToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void 时间间隔30秒ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             globalSysVar.AutoScrollTimes = 30;            
         }
@@ -23,7 +23,7 @@ namespace eBookReader
             globalSysVar.AutoScrollTimes = 45;            
         }
 
-        private void 时间间隔1分钟ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 时间间隔60秒ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             globalSysVar.AutoScrollTimes = 60;
         }
@@ -33,7 +33,7 @@ namespace eBookReader
             globalSysVar.AutoScrollTimes = 90;            
         }
 
-        private void 时间间隔2分钟ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 时间间隔120秒ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             globalSysVar.AutoScrollTimes = 120;            
         }
@@ -42,7 +42,7 @@ namespace eBookReader
         /// Rebuilds the check marks from the global settings on every opening, so the menu reflects
         /// changes made elsewhere.
         /// </summary>
-        private void cMenuStripScroll_Opening(object sender, CancelEventArgs e)
+        private void BottomStripScrollMenu_Opening(object sender, CancelEventArgs e)
         {
             this.toolStripMenuItem50.Checked = globalSysVar.IsAutoScrollByParagraph;
 
@@ -53,7 +53,7 @@ namespace eBookReader
             {
                 this.每次滚动1行ToolStripMenuItem.Checked = false;
                 this.每次滚动3行ToolStripMenuItem.Checked = false;
-                this.每次滚动5行ToolStripMenuItem.Checked = false;
+                this.每次滚动1屏ToolStripMenuItem.Checked = false;
             }
             else
             {
@@ -62,18 +62,18 @@ namespace eBookReader
                     case 1:
                         this.每次滚动1行ToolStripMenuItem.Checked = true;
                         this.每次滚动3行ToolStripMenuItem.Checked = false;
-                        this.每次滚动5行ToolStripMenuItem.Checked = false;
+                        this.每次滚动1屏ToolStripMenuItem.Checked = false;
                         break;
                     case 3:
                         this.每次滚动1行ToolStripMenuItem.Checked = false;
                         this.每次滚动3行ToolStripMenuItem.Checked = true;
-                        this.每次滚动5行ToolStripMenuItem.Checked = false;
+                        this.每次滚动1屏ToolStripMenuItem.Checked = false;
                         break;
-                    // Any line count other than 1 or 3 shows the 5-line item as checked.
+                    // Any line count other than 1 or 3 shows the screen item as checked.
                     default :
                         this.每次滚动1行ToolStripMenuItem.Checked = false;
                         this.每次滚动3行ToolStripMenuItem.Checked = false;
-                        this.每次滚动5行ToolStripMenuItem.Checked = true;
+                        this.每次滚动1屏ToolStripMenuItem.Checked = true;
                         break;
                 }
             }
@@ -603,7 +603,7 @@ namespace eBookReader
             globalSysVar.myFrmSettings.Show();
         }
 
-        private void toolStripMenuItem43_Click(object sender, EventArgs e)
+        private void Menu_HeadChar_Click(object sender, EventArgs e)
         {
             globalSysVar.IsHeadCharLager = !globalSysVar.IsHeadCharLager;
             ShowAfterParaChanged(myShowMode.NoReRead);

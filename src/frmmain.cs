@@ -99,7 +99,7 @@ namespace eBookReader
         private ContextMenuStrip BottomStripScrollMenu;
         private ToolStripMenuItem 每次滚动1行ToolStripMenuItem;
         private ToolStripMenuItem 每次滚动3行ToolStripMenuItem;
-        private ToolStripMenuItem 每次滚动5行ToolStripMenuItem;
+        private ToolStripMenuItem 每次滚动1屏ToolStripMenuItem;
         private ToolStripMenuItem 时间间隔2秒ToolStripMenuItem;
         private ToolStripMenuItem 时间间隔15秒ToolStripMenuItem;
         private ToolStripMenuItem 时间间隔30秒ToolStripMenuItem;
