@@ -108,14 +108,14 @@ namespace eBookReader
             IniWriteValue("FontAndColor", "showLineNum", globalSysVar.IsShowLineNum.ToString());
             IniWriteValue("FontAndColor", "showUnderLine", globalSysVar.IsShowUnderLine.ToString());
             IniWriteValue("FontAndColor", "FontSize", globalSysVar.FontSize.ToString());
-            IniWriteValue("FontAndColor", "FontName", globalSysVar.FontName.ToString());
+            IniWriteValue("FontAndColor", "FontName", globalSysVar.FontName);
             // Colours are stored as signed ARGB integers so that int.TryParse can restore them in
             // GetParaments. A fully opaque colour is negative, for example opaque white is -1.
             IniWriteValue("FontAndColor", "TextDrawBKColor", globalSysVar.TextDrawBKColor.ToArgb().ToString());
-            IniWriteValue("FontAndColor", "TextDrawColor", globalSysVar.TextDrawColor.ToArgb().ToString().ToString());
-            IniWriteValue("FontAndColor", "TextShadowColor", globalSysVar.TextShadowColor.ToArgb().ToString().ToString());
-            IniWriteValue("FontAndColor", "BackTwoColorA", globalSysVar.BackTwoColorA.ToArgb().ToString().ToString());
-            IniWriteValue("FontAndColor", "BackTwoColorB", globalSysVar.BackTwoColorB.ToArgb().ToString().ToString());
+            IniWriteValue("FontAndColor", "TextDrawColor", globalSysVar.TextDrawColor.ToArgb().ToString());
+            IniWriteValue("FontAndColor", "TextShadowColor", globalSysVar.TextShadowColor.ToArgb().ToString());
+            IniWriteValue("FontAndColor", "BackTwoColorA", globalSysVar.BackTwoColorA.ToArgb().ToString());
+            IniWriteValue("FontAndColor", "BackTwoColorB", globalSysVar.BackTwoColorB.ToArgb().ToString());
             IniWriteValue("FontAndColor", "TextPanelTopColor", globalSysVar.TextPanelTopColor.ToArgb().ToString());
             IniWriteValue("FontAndColor", "TextPanelButtonColor", globalSysVar.TextPanelButtonColor.ToArgb().ToString());
 
@@ -677,7 +677,7 @@ namespace eBookReader
 
                 // If the saved book is gone, the name is cleared, so later saves do not record a
                 // path that cannot be opened.
-                if (File.Exists(globalSysVar.eFileName.ToString()))
+                if (File.Exists(globalSysVar.eFileName))
                 {
                     
                     // The order matters: read the file, split it into lines for the panel, map the
@@ -961,7 +961,7 @@ namespace eBookReader
             IniWriteValue("MyFavoriteSettings", "FontDist", globalSysVar.FontDist.ToString());
             IniWriteValue("MyFavoriteSettings", "LineHeight", globalSysVar.LineHeight.ToString());
             IniWriteValue("MyFavoriteSettings", "FontSize", globalSysVar.FontSize.ToString());
-            IniWriteValue("MyFavoriteSettings", "FontName", globalSysVar.FontName.ToString());
+            IniWriteValue("MyFavoriteSettings", "FontName", globalSysVar.FontName);
             IniWriteValue("MyFavoriteSettings", "TextDrawBKColor", globalSysVar.TextDrawBKColor.ToArgb().ToString());
             IniWriteValue("MyFavoriteSettings", "TextDrawColor", globalSysVar.TextDrawColor.ToArgb().ToString());
             IniWriteValue("MyFavoriteSettings", "BKPicFileName", globalSysVar.BKPicFileName);

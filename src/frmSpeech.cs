@@ -157,7 +157,7 @@ namespace eBookReader
 			IsNowReading = false;
 			// Speaking an empty string with the purge flag cancels queued speech.
 			voice.Speak(string.Empty, SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak);
-			voice.WaitUntilDone(-1);  //-1 的时候为阻塞
+			voice.WaitUntilDone(Timeout.Infinite);  //阻塞
 			if (threadSpeech != null)
 				while (threadSpeech.IsAlive)
 				{
@@ -345,14 +345,12 @@ namespace eBookReader
 					// A '\n' can only be the closing delimiter here, so "ab\n" is spoken as "ab ".
 					strSpeak = strSpeak.Replace('\n', ' ');
 					
-					SpeechVoiceSpeakFlags SpFlags;
-					SpFlags = SpeechVoiceSpeakFlags.SVSFlagsAsync;
 					this.Invoke((MethodInvoker)delegate { lblText.Text = this.strSpeak; });
 					try
 					{
-						voice.Speak(strSpeak, SpFlags);
+						voice.Speak(strSpeak, SpeechVoiceSpeakFlags.SVSFlagsAsync);
 						Application.DoEvents();
-						voice.WaitUntilDone(-1);  //-1 的时候为阻塞
+						voice.WaitUntilDone(Timeout.Infinite);  //阻塞
 					}
 					catch(Exception e)
 					{
@@ -406,7 +404,7 @@ namespace eBookReader
 			try
 			{
 				voice.Speak(string.Empty, SpeechVoiceSpeakFlags.SVSFPurgeBeforeSpeak);
-				voice.WaitUntilDone(-1);  //-1 的时候为阻塞
+				voice.WaitUntilDone(Timeout.Infinite);  //阻塞
 				threadSpeech.Abort();
 				IsNowReading = false;
 				System.GC.Collect();

@@ -153,7 +153,6 @@ namespace eBookReader
         //菜单的复制本页
         private void 复制本页ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string temps;
             int bpos = globalSysVar.PageFirstCharAbsolutePos;
             int epos = TextFileRead.GetAbsoluPosByLineNumber(globalSysVar.NowEndPos);
             int copyto;
@@ -175,8 +174,7 @@ namespace eBookReader
             }
             char[] temps16 = new char[copyto];
             Array.Copy(globalSysVar.eFileContent, bpos, temps16, 0, copyto);
-            temps = new string(temps16);
-            Clipboard.SetDataObject(temps);
+            Clipboard.SetDataObject(new string(temps16));
         }
 
         //向下滚动一行
@@ -351,7 +349,7 @@ namespace eBookReader
         {
             自动判断错误的换行ToolStripMenuItem.Checked = globalSysVar.IsAutoConnectParagraph;
             分屏显示ToolStripMenuItem.Checked = globalSysVar.IsTwoScreenMode;
-            if (((int)globalSysVar.FontItalic) == 0)
+            if (globalSysVar.FontItalic == FontStyle.Regular)
             {
                 斜体字ToolStripMenuItem.Checked = false;
             }
@@ -359,7 +357,7 @@ namespace eBookReader
             {
                 斜体字ToolStripMenuItem.Checked = true;
             }
-            if (((int)globalSysVar.FontBold) == 0)
+            if (globalSysVar.FontBold == FontStyle.Regular)
             {
                 粗体字ToolStripMenuItem.Checked = false;
             }

@@ -85,15 +85,15 @@ namespace eBookReader
             {
                 // Comparing the type name filters out separators and other non-menu entries before
                 // the cast on the next lines.
-                string myType = (string)BottomStripScrollMenu.Items[i].GetType().ToString();
+                string myType = BottomStripScrollMenu.Items[i].GetType().ToString();
                 // Only names containing 秒 are considered. The minute items (时间间隔1分钟 and
                 // 时间间隔2分钟) are named 时间间隔60秒 and 时间间隔120秒, so they are checked too.
-                if (myType.Contains("ToolStripMenuItem") && BottomStripScrollMenu.Items[i].Name.ToString().Contains("秒"))
+                if (myType.Contains("ToolStripMenuItem") && BottomStripScrollMenu.Items[i].Name.Contains("秒"))
                 {
                     ToolStripMenuItem tsItem = (ToolStripMenuItem)BottomStripScrollMenu.Items[i];
                     tsItem.Checked = false;
 
-                    if (GetValueFromString(BottomStripScrollMenu.Items[i].Name.ToString()) == globalSysVar.AutoScrollTimes)
+                    if (GetValueFromString(BottomStripScrollMenu.Items[i].Name) == globalSysVar.AutoScrollTimes)
                     {
                         tsItem.Checked = true;
                     }
@@ -418,10 +418,8 @@ namespace eBookReader
         {
             try
             {                
-                string myURL = "http://reader-home.example/";
-                BrowserStart.Open(myURL);
-                myURL = "http://wt.duote.com/soft/1499.html";
-                BrowserStart.Open(myURL);
+                BrowserStart.Open("http://reader-home.example/");
+                BrowserStart.Open("http://wt.duote.com/soft/1499.html");
             }
             catch
             {
@@ -447,8 +445,7 @@ namespace eBookReader
         {
            
 
-            string myURL = "http://reader-home.example/";
-            BrowserStart.Open(myURL);
+            BrowserStart.Open("http://reader-home.example/");
         }
 
 
@@ -835,11 +832,10 @@ namespace eBookReader
             // The box is rewritten in normalised form, for example "12.5" becomes "12.50".
             this.tb_new_persent.Text = String.Format("{0:0.00}", myPerVal);
             globalSysVar.myprogressbar.setValue(myPerVal);
-            float tmpValue = myPerVal;
 
             // The percentage is mapped to a character offset. For example, 25 percent of an
             // 80000-character text gives 20000.
-            globalSysVar.PageFirstCharAbsolutePos = (int)(tmpValue * globalSysVar.eFileContent.Length / 100);
+            globalSysVar.PageFirstCharAbsolutePos = (int)(myPerVal * globalSysVar.eFileContent.Length / 100);
             if (globalSysVar.PageFirstCharAbsolutePos > globalSysVar.eFileContent.Length)
             {
                 globalSysVar.PageFirstCharAbsolutePos = globalSysVar.eFileContent.Length - 200;
@@ -883,8 +879,8 @@ namespace eBookReader
 
         private void tb_new_persent_KeyDown(object sender, KeyEventArgs e)
         {
-            // Key code 13 is Enter. Pressing it jumps without closing the panel.
-            if (e.KeyValue == 13)
+            // Pressing Enter jumps without closing the panel.
+            if (e.KeyCode == Keys.Enter)
             {
                 myProgressBarNewPos();
             }

@@ -342,14 +342,14 @@ namespace eBookReader
             myfrmfont.ShowDialog();
             try
             {
-                globalDrawVar.TextDrawFont = new Font(globalSysVar.FontName, (float)(globalSysVar.FontSize), globalSysVar.FontStyle, GraphicsUnit.Pixel);
+                globalDrawVar.TextDrawFont = new Font(globalSysVar.FontName, globalSysVar.FontSize, globalSysVar.FontStyle, GraphicsUnit.Pixel);
             }
             catch (Exception ex)
             {
                 globalSysVar.ProgError = ex.Message;
                 // If the chosen font cannot be created the size and style are kept with a fixed
                 // fallback face.
-                globalDrawVar.TextDrawFont = new Font("宋体", (float)(globalSysVar.FontSize), globalSysVar.FontStyle, GraphicsUnit.Pixel);
+                globalDrawVar.TextDrawFont = new Font("宋体", globalSysVar.FontSize, globalSysVar.FontStyle, GraphicsUnit.Pixel);
             }
 
             globalDrawVar.SetFontAndBrush();
@@ -652,7 +652,7 @@ namespace eBookReader
             globalSysVar.FontDist--;
             if (Math.Abs(globalSysVar.FontDist) > (int)(globalSysVar.FontWidth * 0.5))
             {
-                globalSysVar.FontDist = (int)(-(int)(globalSysVar.FontWidth * 0.5));
+                globalSysVar.FontDist = -(int)(globalSysVar.FontWidth * 0.5);
             }
             ShowAfterParaChanged(myShowMode.MustReRead);
         }
@@ -952,10 +952,8 @@ namespace eBookReader
         {//软件主页链接处
             try
             {
-                string receive;receive = "http://www.softhome.example/";
-                BrowserStart.Open(receive);
-                receive = "http://wt.duote.com/soft/1499.html";
-                BrowserStart.Open(receive);
+                BrowserStart.Open("http://www.softhome.example/");
+                BrowserStart.Open("http://wt.duote.com/soft/1499.html");
              }
             catch
             {

@@ -530,7 +530,7 @@ namespace eBookReader
             // 5000 in 200000 chars shows 2.50%.
             if ((!globalSysVar.IsShowBottomBar) || (globalSysVar.IsPageMiniContentShow))
             {
-                float temp = (float)globalSysVar.PageFirstCharAbsolutePosPre * 100 / (float)globalSysVar.eFileLength;
+                float temp = (float)globalSysVar.PageFirstCharAbsolutePosPre * 100 / globalSysVar.eFileLength;
                 string s_temp = "（阅读进度" + string.Format("{0:0.00}", temp) + "%。" + globalSysVar.myFrmMain.lblShowNowPages.Text + "）";
                 float x_temp = (MaxX - grBitmapCav.MeasureString(s_temp, FontWaterMark).Width) / 2;
                 // The watermark is placed 24 px above the bottom. The file-name line in
