@@ -647,10 +647,10 @@ namespace eBookReader
                 // A line counts as all-English only if every char is below 255 or is one of these
                 // spacing and punctuation marks. Any other wide char switches the line to
                 // per-character grid drawing.
-                string tmpShijian = " \u3000，。；？~！：‘“”’【】（）";
+                string allEnMarks = " \u3000，。；？~！：‘“”’【】（）";
                 for (int ii = 0; ii < DisplayString.Length; ii++)
                 {
-                    if ((tmpShijian.IndexOf(DisplayString[ii]) <= 0) && (DisplayString[ii] >= 255))
+                    if ((allEnMarks.IndexOf(DisplayString[ii]) <= 0) && (DisplayString[ii] >= 255))
                     {
                         isNowAllEn = false;
                         break;
