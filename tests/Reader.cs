@@ -86,6 +86,7 @@ namespace eBookReader.Tests
             globalSysVar.IsModeChinOrEn = true;
             globalSysVar.IsParagraphBlank = true;
             globalSysVar.IsCanAutoScroll = false;
+            globalSysVar.IsPageToUppePlace = false;
             // A started reader owns the one progress bar, and closing it disposes the bar: each
             // start gets a new one, as each run of the program does.
             globalSysVar.myprogressbar = new MyProgressBar();
